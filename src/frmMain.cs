@@ -331,7 +331,7 @@ namespace TELVEVIK
                 if (File.Exists(folder + element) == true)
                 {
                     String fname = folder + @"/Keep" + element;
-                    fname = fname.Remove(fname.LastIndexOf(@"\"));
+                    fname = Path.GetDirectoryName(fname);
                     if (Directory.Exists(fname) == false)
                     {
                         Directory.CreateDirectory(fname);
@@ -383,7 +383,7 @@ namespace TELVEVIK
             {
                 if (File.Exists(folder + @"/resource/GameMenu.res.alt") == true)
                 {
-                    File.Copy(folder + @"/resource/GameMenu.res.alt", folder + @"/resource/Gamemenu.res" ,true);
+                    File.Copy(folder + @"/resource/GameMenu.res.alt", folder + @"/resource/GameMenu.res" ,true);
                 }
                 if (File.Exists(folder + @"/resource/ui/MainMenuOverride.res.alt") == true)
                 {
