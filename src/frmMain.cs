@@ -331,7 +331,7 @@ namespace TELVEVIK
                 if (File.Exists(folder + element) == true)
                 {
                     String fname = folder + @"/Keep" + element;
-                    fname = Path.GetDirectoryName(fname);
+                    fname = fname.Remove(fname.LastIndexOfAny(new[] { '\\', '/' }));
                     if (Directory.Exists(fname) == false)
                     {
                         Directory.CreateDirectory(fname);
