@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -148,9 +149,15 @@ namespace TELVEVIK.Tests
         }
     }
 
-    /// <summary>Closes the forms that a test left open.</summary>
+    /// <summary>Sets the stand up, and closes the forms that a test left open.</summary>
     public abstract class FormTest : IDisposable
     {
+        protected FormTest()
+        {
+            // http_proxy is set before a test can read the web proxy.
+            RuntimeHelpers.RunClassConstructor(typeof(Stand).TypeHandle);
+        }
+
         public void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
