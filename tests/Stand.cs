@@ -44,7 +44,7 @@ namespace TELVEVIK.Tests
         }
 
         /// <summary>Copies a folder tree into a new temporary folder and returns its path.</summary>
-        public static string Copy(string from)
+        static string Copy(string from)
         {
             string to = Path.Combine(Temp, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(to);
