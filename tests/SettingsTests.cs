@@ -31,17 +31,6 @@ namespace TELVEVIK.Tests
         }
 
         [Fact]
-        public void Text_menu_replaces_the_main_menu()
-        {
-            frmMain main = Stand.Installed();
-
-            Apply(main, settings => Stand.Find<RadioButton>(settings, "rbMMText").Checked = true);
-
-            Assert.Equal(File.ReadAllText(Stand.Folder + "/resource/GameMenu.res.alt"), File.ReadAllText(Stand.Folder + "/resource/GameMenu.res"));
-            Assert.Equal(File.ReadAllText(Stand.Folder + "/resource/ui/MainMenuOverride.res.alt"), File.ReadAllText(Stand.Folder + "/resource/ui/MainMenuOverride.res"));
-        }
-
-        [Fact]
         public void Kept_file_survives_the_reinstall()
         {
             frmMain main = Stand.Installed();
@@ -99,6 +88,8 @@ namespace TELVEVIK.Tests
                 AddFile(settings, "btnKAdd", Stand.App + @"\custom\pvhud\scripts\hudlayout.res");
             });
             string written = File.ReadAllText(Stand.Folder + "/Settings.xml");
+            Assert.Equal(File.ReadAllText(Stand.Folder + "/resource/GameMenu.res.alt"), File.ReadAllText(Stand.Folder + "/resource/GameMenu.res"));
+            Assert.Equal(File.ReadAllText(Stand.Folder + "/resource/ui/MainMenuOverride.res.alt"), File.ReadAllText(Stand.Folder + "/resource/ui/MainMenuOverride.res"));
             // Kept files are put back before the files to delete are removed.
             Assert.Equal("edited", File.ReadAllText(Stand.Folder + "/scripts/hudlayout.res"));
             Assert.False(File.Exists(Stand.Folder + "/resource/sourcescheme.res"));
