@@ -1,7 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using Xunit;
 
 namespace TELVEVIK.Tests
@@ -9,14 +7,6 @@ namespace TELVEVIK.Tests
     /// <summary>The built program run as its own process, in a copy of its folder.</summary>
     public class ProgramTests
     {
-        static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 600 && !done(); i++)
-            {
-                Thread.Sleep(100);
-            }
-        }
-
         [Fact]
         public void Newer_version_starts_the_updater_and_exits()
         {
@@ -34,7 +24,7 @@ namespace TELVEVIK.Tests
                 File.WriteAllText(pversion, "2.02");
             }
 
-            WaitFor(() => File.Exists(app + "/PVHUD_Updater.exe.args"));
+            Stand.Pump(() => File.Exists(app + "/PVHUD_Updater.exe.args"));
             Assert.Equal("-auto", File.ReadAllText(app + "/PVHUD_Updater.exe.args"));
         }
 
@@ -47,7 +37,7 @@ namespace TELVEVIK.Tests
 
             // The last step, launching the game through steam://, fails under Mono: the HUD is checked instead.
             Process program = Stand.Run(app, "-auto");
-            WaitFor(() => File.Exists(app + "/custom/pvhud/scripts/hudlayout.res"));
+            Stand.Pump(() => File.Exists(app + "/custom/pvhud/scripts/hudlayout.res"));
             if (!program.WaitForExit(10000))
             {
                 program.Kill();
