@@ -119,10 +119,15 @@ namespace TELVEVIK.Tests
                 Control control = Stand.Find<Control>(settings, name);
                 state.Add(control is TextBox ? control.Text : (object)(control is RadioButton ? ((RadioButton)control).Checked : ((CheckBox)control).Checked));
             }
-            state.AddRange(Stand.Find<ListView>(settings, "lvDelete").Items.Cast<ListViewItem>().Select(item => item.Text));
+            state.AddRange(Items(settings, "lvDelete"));
             state.Add("|");
-            state.AddRange(Stand.Find<ListView>(settings, "lvKeep").Items.Cast<ListViewItem>().Select(item => item.Text));
+            state.AddRange(Items(settings, "lvKeep"));
             return state;
+        }
+
+        static List<string> Items(Form settings, string list)
+        {
+            return Stand.Find<ListView>(settings, list).Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
         }
 
         [Fact]
@@ -169,8 +174,8 @@ namespace TELVEVIK.Tests
                 Stand.Click(settings, "btnDRemove");
                 Stand.Find<ListView>(settings, "lvKeep").Items[0].Selected = true;
                 Stand.Click(settings, "btnKRemove");
-                delete = Stand.Find<ListView>(settings, "lvDelete").Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
-                keep = Stand.Find<ListView>(settings, "lvKeep").Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
+                delete = Items(settings, "lvDelete");
+                keep = Items(settings, "lvKeep");
                 Stand.Click(settings, "btnCancel");
             });
 
