@@ -219,9 +219,10 @@ namespace TELVEVIK
         {
             rbMMDefault.Checked = true;
             cbCrosshair.Checked = false;
-            // Re-selecting the preset also resets the four crosshair fields via the
-            // SelectedIndexChanged handler, but only if the selection actually changes.
+            // Re-selecting the preset also resets the four crosshair fields; the handler is called
+            // here too, since the SelectedIndexChanged event fires only if the selection changes.
             cbResolution.SelectedItem = "640x480";
+            cbResolution_SelectedIndexChanged(cbResolution, EventArgs.Empty);
             lvDelete.Items.Clear();
             lvKeep.Items.Clear();
             cbTeam.Checked = false;

@@ -106,7 +106,7 @@ namespace TELVEVIK.Tests
 
             Assert.Equal(new object[] { false, false, true, true, "c-9", "c-8", "16", "17", true, true,
                 "\\resource/sourcescheme.res", "\\resource/ui/spectator.res", "|", "\\resource/ui/spectator.res", @"\scripts\hudlayout.res" }, loaded);
-            Assert.Equal(new object[] { true, false, false, false, "c-9", "c-8", "16", "17", false, false, "|" }, reset);
+            Assert.Equal(new object[] { true, false, false, false, "c-7", "c-6", "12", "13", false, false, "|" }, reset);
             Assert.Equal(written, File.ReadAllText(Stand.Folder + "/Settings.xml"));
         }
 
