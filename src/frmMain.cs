@@ -42,6 +42,7 @@ namespace TELVEVIK
             {
                 MessageBox.Show("Could not connect to dropbox server", "Error");
                 Application.Exit();
+                return;
             }
 
             if (this.Text != "PVHUD " + File.ReadAllText(folder + @"/Pversion.txt"))
@@ -104,6 +105,10 @@ namespace TELVEVIK
         {
             fileflush();
             Pversion();
+            if (IsDisposed == true) //the program was told to exit
+            {
+                return;
+            }
 
             if (File.Exists(folder + @"/HUDversion.txt") == true)
             {

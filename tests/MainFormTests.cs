@@ -117,21 +117,17 @@ namespace TELVEVIK.Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://" + closed.LocalEndpoint);
             frmMain main = null;
             List<string> said = null;
-            // After the message the form's Load goes on and fails to read the version it could not
-            // fetch; under Mono that reaches Application.ThreadException.
+            // Under Mono an exception in the form's Load reaches Application.ThreadException.
             Exception error = null;
             ThreadExceptionEventHandler failed = (s, e) => error = e.Exception;
             Application.ThreadException += failed;
-            // Application.Exit ends the message loop of the thread it is called on: give it one of its own.
-            Thread thread = new Thread(() => said = Stand.Answer(() => main = Stand.Start(), Stand.Close));
-            thread.Start();
-            thread.Join();
+            Stand.OnOwnThread(() => said = Stand.Answer(() => main = Stand.Start(), Stand.Close));
             Application.ThreadException -= failed;
             WebRequest.DefaultWebProxy = proxy;
 
             Assert.Equal(new[] { "Could not connect to dropbox server" }, said);
             Assert.True(main.IsDisposed);
-            Assert.IsType<FileNotFoundException>(error);
+            Assert.Null(error);
         }
     }
 }

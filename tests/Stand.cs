@@ -138,6 +138,26 @@ namespace TELVEVIK.Tests
             return said;
         }
 
+        /// <summary>Runs act on a thread of its own, since Application.Exit ends the message loop of the thread it is called on.</summary>
+        public static void OnOwnThread(Action act)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    act();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.Start();
+            thread.Join();
+            Assert.Null(error);
+        }
+
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
