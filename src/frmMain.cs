@@ -168,9 +168,13 @@ namespace TELVEVIK
                     endurl = starturl.Remove(starturl.IndexOf("'>"));
                     url = endurl;
                     webRequest = (HttpWebRequest)HttpWebRequest.Create(url);
-                    webRequest.Credentials = CredentialCache.DefaultCredentials;
+                    if (webRequest.RequestUri.Host == "hud.example") //windows credentials go to the release site only, not to any host its page names
+                    {
+                        webRequest.Credentials = CredentialCache.DefaultCredentials;
+                    }
                     webResponse = (HttpWebResponse)webRequest.GetResponse();
                     Int64 fileSize = webResponse.ContentLength;
+                    webResponse.Close();
                     strResponse = downloader.OpenRead(url);
                     strLocal = new FileStream(folder + @"/HUDfiles.zip", FileMode.Create, FileAccess.Write, FileShare.None);
                     Int32 bytesSize = 0;
@@ -181,13 +185,38 @@ namespace TELVEVIK
                         UpdateProgessCallback UpdateProgress = new UpdateProgessCallback(this.UpdateProgress);
                         this.Invoke(UpdateProgress, new object[] { strLocal.Length, fileSize });
                     }
+                    if (strLocal.Length < fileSize) //the connection was closed before the whole zip came
+                    {
+                        throw new IOException("The hud files were not fully downloaded");
+                    }
+                }
+                catch //a failed download installs nothing, it only unlocks the form
+                {
+                    if (strLocal != null) //a partial zip is not left for the next install
+                    {
+                        strLocal.Close();
+                        File.Delete(folder + @"/HUDfiles.zip");
+                    }
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        pbMain.Visible = false;
+                        this.Enabled = true;
+                        MessageBox.Show("Could not download the hud files", "Error");
+                    }));
+                    return;
                 }
                 finally
                 {
-                    strResponse.Close(); //the using statement does not cover the streams
-                    strLocal.Close();
-                    this.Invoke(new MethodInvoker(DownloadFinished)); //unlocks the form and changes some things when download finishes
+                    if (strResponse != null) //the using statement does not cover the streams
+                    {
+                        strResponse.Close();
+                    }
+                    if (strLocal != null)
+                    {
+                        strLocal.Close();
+                    }
                 }
+                this.Invoke(new MethodInvoker(DownloadFinished)); //unlocks the form and changes some things when download finishes
             }
         }
 
@@ -206,8 +235,11 @@ namespace TELVEVIK
 
         private void UpdateProgress(Int64 BytesRead, Int64 TotalBytes) //used by the custom stream download to update the progress bar
         {
-            PercentProgress = Convert.ToInt32((BytesRead * 100) / TotalBytes);
-            pbMain.Value = PercentProgress;
+            if (TotalBytes > 0) //no progress is shown when the server sends no length
+            {
+                PercentProgress = Convert.ToInt32((BytesRead * 100) / TotalBytes);
+                pbMain.Value = PercentProgress;
+            }
         }
 
         private void btnInstall_Click(object sender, EventArgs e) //calls updatehud

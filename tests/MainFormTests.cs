@@ -129,5 +129,31 @@ namespace TELVEVIK.Tests
             Assert.True(main.IsDisposed);
             Assert.Null(error);
         }
+
+        [Fact]
+        public void Failed_download_installs_nothing_and_unlocks_the_form()
+        {
+            string page = Stand.Www + "/hud.example/pvhud_dl.html";
+            string text = File.ReadAllText(page);
+            File.WriteAllText(page, text.Replace("pvhud.zip", "missing.zip"));
+            try
+            {
+                frmMain main = Stand.Start();
+                List<string> said = Stand.Answer(() =>
+                {
+                    Stand.Click(main, "btnInstall");
+                    Stand.Pump(() => main.Enabled);
+                }, Stand.Close, Stand.Close);
+
+                Assert.Equal("Could not download the hud files", said[1]);
+                Assert.Equal("0", main.lblYv.Text);
+                Assert.Equal("Install", Stand.Find<Button>(main, "btnInstall").Text);
+                Assert.False(File.Exists(Stand.Folder + "/HUDversion.txt"));
+            }
+            finally
+            {
+                File.WriteAllText(page, text);
+            }
+        }
     }
 }

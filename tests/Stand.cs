@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -38,9 +37,6 @@ namespace TELVEVIK.Tests
             // Under dotnet test this process is the SDK's test host, and Application.StartupPath
             // is the folder of the process's first argument: that is pointed at the copy.
             mono_runtime_set_main_args(1, new[] { App + "/PVHUD.exe" });
-            // Each threaded download leaves its size request open: the program makes one a run, the
-            // tests one each, and the default of two connections a host would run out.
-            ServicePointManager.DefaultConnectionLimit = 100;
         }
 
         /// <summary>Copies a folder tree into a new temporary folder and returns its path.</summary>
