@@ -390,8 +390,18 @@ namespace TELVEVIK
             }
             catch
             {
+                foreach (string element in Kfiles) //the install stops here, so saved hud files that were deleted go back
+                {
+                    String fname = folder + element;
+                    if (File.Exists(folder + @"/Keep" + element) == true && File.Exists(fname) == false)
+                    {
+                        Directory.CreateDirectory(fname.Remove(fname.LastIndexOfAny(new[] { '\\', '/' })));
+                        File.Copy(folder + @"/Keep" + element, fname);
+                    }
+                }
                 MessageBox.Show("Unable to delete old hud files, try closing TF2 first.");
                 Application.Exit();
+                return;
             }
 
             FastZip zip = new FastZip();                                        //unzip file with HUD files and store it in PVHUD
@@ -495,6 +505,7 @@ namespace TELVEVIK
             {
                 MessageBox.Show("Unable to delete old hud files, try closing TF2 first.");
                 Application.Exit();
+                return;
             }
             if (File.Exists(folder + @"/HUDversion.txt") == true)
             {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -154,6 +156,52 @@ namespace TELVEVIK.Tests
             {
                 File.WriteAllText(page, text);
             }
+        }
+
+        [Fact]
+        public void Locked_hud_files_stop_install_and_uninstall()
+        {
+            string locked = Stand.Folder + "/scripts/locked.res";
+            List<string> said = new List<string>();
+            try
+            {
+                Stand.OnOwnThread(() =>
+                {
+                    frmMain main = Stand.Installed();
+                    File.WriteAllText(Stand.Folder + "/Settings.xml", "<PVHUD><Keep><KFile>/resource/ui/spectator.res</KFile></Keep></PVHUD>");
+                    File.WriteAllText(Stand.Folder + "/resource/ui/spectator.res", "edited");
+                    File.WriteAllText(Stand.Folder + "/HUDversion.txt", "2.10");
+                    File.WriteAllText(locked, "");
+                    Lock(locked, "+i");
+                    said.AddRange(Stand.Answer(() => Stand.Click(main, "btnInstall")));
+                });
+                // The install stops before it extracts or records anything, and puts the kept file back.
+                Assert.Equal("2.10", File.ReadAllText(Stand.Folder + "/HUDversion.txt"));
+                Assert.False(File.Exists(Stand.Folder + "/resource/ui/Teammenu.res"));
+                Assert.Equal("edited", File.ReadAllText(Stand.Folder + "/resource/ui/spectator.res"));
+
+                Stand.OnOwnThread(() =>
+                {
+                    frmMain main = new frmMain();
+                    main.Show();
+                    said.AddRange(Stand.Answer(() => Stand.Click(main, "btnUninstall")));
+                });
+                Assert.True(File.Exists(Stand.Folder + "/HUDversion.txt"));
+                Assert.True(File.Exists(Stand.Folder + "/HUDfiles.zip"));
+                Assert.Equal(2, said.Count(message => message == "Unable to delete old hud files, try closing TF2 first."));
+            }
+            finally
+            {
+                Lock(locked, "-i");
+            }
+        }
+
+        /// <summary>Makes a file one that not even root can delete (+i), or undoes that (-i).</summary>
+        static void Lock(string file, string flag)
+        {
+            Process chattr = Process.Start("chattr", flag + " " + file);
+            chattr.WaitForExit();
+            Assert.Equal(0, chattr.ExitCode);
         }
     }
 }
