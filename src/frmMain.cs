@@ -24,7 +24,7 @@ namespace TELVEVIK
         HttpWebResponse webResponse;
         private delegate void UpdateProgessCallback(Int64 BytesRead, Int64 TotalBytes);
         static Int32 PercentProgress;
-        String starturl, endurl, url;
+        String starturl, url;
         bool Downloaded = false;
 
         public frmMain()
@@ -165,8 +165,7 @@ namespace TELVEVIK
                         client.DownloadFile("http://hud.example/pvhud_dl.html", folder + @"/page1.txt");
                     }
                     starturl = File.ReadAllText(folder + @"/page1.txt").Remove(0, File.ReadAllText(folder + @"/page1.txt").IndexOf("<a href=") + 9);
-                    endurl = starturl.Remove(starturl.IndexOf("'>"));
-                    url = endurl;
+                    url = starturl.Remove(starturl.IndexOf("'>"));
                     webRequest = (HttpWebRequest)HttpWebRequest.Create(url);
                     if (webRequest.RequestUri.Host == "hud.example") //windows credentials go to the release site only, not to any host its page names
                     {
@@ -182,8 +181,7 @@ namespace TELVEVIK
                     while ((bytesSize = strResponse.Read(downBuffer, 0, downBuffer.Length)) > 0)
                     {
                         strLocal.Write(downBuffer, 0, bytesSize);
-                        UpdateProgessCallback UpdateProgress = new UpdateProgessCallback(this.UpdateProgress);
-                        this.Invoke(UpdateProgress, new object[] { strLocal.Length, fileSize });
+                        this.Invoke(new UpdateProgessCallback(this.UpdateProgress), new object[] { strLocal.Length, fileSize });
                     }
                     if (strLocal.Length < fileSize) //the connection was closed before the whole zip came
                     {
@@ -271,8 +269,7 @@ namespace TELVEVIK
                         client.DownloadFile("http://hud.example/pvhud_dl.html", folder + @"/page1.txt");
                     }
                     starturl = File.ReadAllText(folder + @"/page1.txt").Remove(0, File.ReadAllText(folder + @"/page1.txt").IndexOf("<a href=") + 9);
-                    endurl = starturl.Remove(starturl.IndexOf("'>"));
-                    url = endurl;
+                    url = starturl.Remove(starturl.IndexOf("'>"));
                     client.DownloadFile(url, folder + @"/HUDfiles.zip");
                     DownloadFinished();
                 }
