@@ -79,7 +79,7 @@ namespace TELVEVIK
                 w.WriteElementString("KFile", lvi.Text);
             }
             w.WriteEndElement();
-            // Closes the root PVHUD element; the four inner sections each close their own.
+            // Closes the root PVHUD element; the five inner sections each close their own.
             w.WriteEndElement();
 
             w.WriteEndDocument();
