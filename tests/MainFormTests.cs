@@ -192,7 +192,10 @@ namespace TELVEVIK.Tests
             }
             finally
             {
-                Lock(locked, "-i");
+                if (File.Exists(locked)) //a failure before the lock is not hidden by a failed unlock
+                {
+                    Lock(locked, "-i");
+                }
             }
         }
 
